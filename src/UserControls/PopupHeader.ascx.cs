@@ -1,0 +1,5 @@
+using System.Web.UI;
+
+public class UserControls_PopupHeader : UserControl
+{
+}
