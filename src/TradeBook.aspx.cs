@@ -167,6 +167,9 @@ public class TradeBook : BasePage
                     int iSegmentId = Convert.ToInt32(Request.QueryString["SegId"]);
                     TradeBookUC.MarketSegmentId = CommonMethods.GetMappedMarketSegmentId(iSegmentId);
                     cmbExchange.SelectedValue = iSegmentId.ToString();
+                    // Mono's setter keeps the old selection instead of throwing.
+                    if (cmbExchange.SelectedValue != iSegmentId.ToString())
+                        throw new ArgumentOutOfRangeException("SegId");
                     // Read again because the selection just changed; the value set above came from
                     // the previous selection.
                     TradeBookUC.Market = cmbExchange.SelectedItem.Text;
