@@ -152,9 +152,9 @@ public class TradeBook : BasePage
             // The selected value must be numeric; a non-numeric value throws, is logged in the
             // catch below, and the grid is not rebound.
             TradeBookUC.OrderType = Convert.ToInt32(cmbOrderType.SelectedValue);
-            TradeBookUC.IsPOSChecked = ((CheckBox)chkPos).Checked ? "1" : "0";
-            TradeBookUC.IsSORChecked = ((CheckBox)chkSOR).Checked ? "1" : "0";
-            TradeBookUC.IsSPOSChecked = ((CheckBox)chkSPOS).Checked ? "1" : "0";
+            TradeBookUC.IsPOSChecked = chkPos.Checked ? "1" : "0";
+            TradeBookUC.IsSORChecked = chkSOR.Checked ? "1" : "0";
+            TradeBookUC.IsSPOSChecked = chkSPOS.Checked ? "1" : "0";
 
             // Query string values are applied only on first load, so a submit keeps the user's own
             // filter choices instead of the link's.
@@ -182,7 +182,7 @@ public class TradeBook : BasePage
 
                 if (Request.QueryString["ScripDesc"] != null)
                 {
-                    string strDescription = Request.QueryString["ScripDesc"].ToString();
+                    string strDescription = Request.QueryString["ScripDesc"];
                     // An encoded "AMP;" marker in the link text is turned back into "&" before
                     // display.
                     if (strDescription.IndexOf("AMP;") != -1)
